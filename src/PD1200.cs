@@ -18,7 +18,7 @@ class PD1200
 
             Console.WriteLine("   ...sending data to COM2 ...");
 
-            SerialPort sp = new SerialPort("COM2", 9600, Parity.None, 8, StopBits.One);
+            using SerialPort sp = new SerialPort("COM2", 9600, Parity.None, 8, StopBits.One);
             sp.Open();
 
             // This "Clears" the Pole Display.
@@ -55,8 +55,8 @@ class PD1200
         }
         catch (Exception)
         {         
-            // Any exception lands here, including write failures after the port opened, which
-            // leaves the port unclosed.
+            // Any exception lands here, including write failures after the port opened; the
+            // using declaration has closed the port by then.
             Console.WriteLine("   ...failure cannot open port...");
         }
     }
