@@ -33,9 +33,9 @@ class PD1200
                     // Characters 32 through 127 are the printable ASCII range, so each pass of
                     // five sends 96 characters, 480 in all, 50 ms apart.
                     sp.Write(Convert.ToChar(i).ToString());
-                    pd.tttme();
+                    pd.ShortPause();
                 }
-                pd.tttme();
+                pd.ShortPause();
             }
 
             // This Clears the VFD for a READY state.
@@ -48,7 +48,7 @@ class PD1200
                 // Byte 219 is written raw because the string overload of Write encodes text, and
                 // 219 is outside ASCII; forty writes fill both 20-column lines.
                 sp.Write(new byte[] { 219 }, 0, 1);
-                pd.ttme();
+                pd.LongPause();
             }
 
             sp.Close();
@@ -60,11 +60,11 @@ class PD1200
             Console.WriteLine("   ...failure cannot open port...");
         }
     }
-    void ttme()
+    void LongPause()
     {
         Thread.Sleep(200);
     }
-    void tttme()
+    void ShortPause()
     {
         Thread.Sleep(50);
     }
